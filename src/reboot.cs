@@ -1,0 +1,7 @@
+namespace upg
+{
+    //для перезагрузки программы
+    class reboot
+    {
+    }
+}
