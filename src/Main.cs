@@ -36,11 +36,11 @@ namespace upg
             try
             {
                 read_conf();
-                // If read_conf throws, Close is skipped and the reader stays open.
                 sr_conf.Close();
             }
             catch
             {
+                sr_conf.Close();
                 MessageBox.Show("Ошибка чтения файла настроек!\nПроверьте файл.", "Предупреждение");
             }
         }
@@ -681,9 +681,7 @@ namespace upg
 
             //---------Формирование g кода ------------/
             fi_gcode = new FileInfo(strGFile);
-            // AppendText adds to an existing file, so picking an existing name appends a second
-            // program after the old content.
-            sw_gcode = fi_gcode.AppendText();
+            sw_gcode = fi_gcode.CreateText();
             //ввод начала файла g кода
             for (int cnt = 0; cnt < rchNach.Lines.Length; cnt++)
             {
@@ -763,9 +761,6 @@ namespace upg
             set_bm(bm);
             add_info_line("Количество точек для печати: " + uiPixActual);
             add_info_line("Формирование файла завершено");
-            // strTime is computed after this line, so the log shows the previous run's time. The
-            // status label shows the current one.
-            add_info_line("Время формирования: " + strTime);
             sw_gcode.Close();
 
             //смотрим время
@@ -775,7 +770,7 @@ namespace upg
             strTime = (dTimePrint.Hours).ToString()
                 + ":" + (dTimePrint.Minutes).ToString()
                 + ":" + (dTimePrint.Seconds).ToString();
-
+            add_info_line("Время формирования: " + strTime);
 
             toolStripStatusLabel2.Text = "" + strTime + "";
 

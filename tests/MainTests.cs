@@ -24,7 +24,7 @@ namespace upg.Tests
         }
 
         [Fact]
-        public void Start_LineWithoutEquals_WarnsAndKeepsEarlierKeys()
+        public void Start_LineWithoutEquals_WarnsKeepsEarlierKeysAndReleasesTheFile()
         {
             Ui.NewWorkDir("SHIMI=M3 S90\nBROKEN\nZAIMP=G4 P0.2\n");
             Main m = null;
@@ -33,6 +33,8 @@ namespace upg.Tests
             Assert.StartsWith("Ошибка чтения файла настроек!", Assert.Single(shown));
             Assert.Equal("M3 S90", Ui.Get<TextBox>(m, "txtShimImpuls").Text);
             Assert.Equal("G4 P0.050", Ui.Get<TextBox>(m, "txtImpuls").Text);
+            // config.txt must not stay open: saving over it works.
+            Assert.Equal(new[] { "Настройки сохранены." }, Ui.Answer(() => Ui.Click(m, "button1")));
             m.Dispose();
         }
 

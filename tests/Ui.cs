@@ -51,7 +51,7 @@ namespace upg.Tests
 
         // Runs action; each modal dialog it opens is answered in turn: a file dialog takes the
         // next of files, any other is confirmed. Returns the text of each message box and the
-        // title of each other form it answered.
+        // title of each other form, not of the file dialogs.
         public static List<string> Answer(Action action, params string[] files)
         {
             List<string> shown = new List<string>();
@@ -65,10 +65,13 @@ namespace upg.Tests
                 done.Add(f);
                 List<Control> all = Controls(f).ToList();
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                shown.Add(text != null ? (string)text.GetValue(f) : f.Text);
                 ComboBox name = all.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                if (name != null && text == null) name.Text = names.Dequeue();
-                all.OfType<Button>().First(b => new[] { "OK", "Yes", "Save", "Open" }.Contains(b.Text.Replace("&", ""))).PerformClick();
+                if (text != null) shown.Add((string)text.GetValue(f));
+                else if (name != null) name.Text = names.Dequeue();
+                else shown.Add(f.Text);
+                Button ok = all.OfType<Button>().First(b => new[] { "OK", "Yes", "Save", "Open" }.Contains(b.Text.Replace("&", "")));
+                // Clicked after the tick returns, so a dialog that the click opens is answered too.
+                f.BeginInvoke((Action)ok.PerformClick);
             };
             timer.Start();
             try { action(); }
