@@ -36,12 +36,14 @@ namespace upg
             try
             {
                 read_conf();
-                sr_conf.Close();
             }
             catch
             {
-                sr_conf.Close();
                 MessageBox.Show("Ошибка чтения файла настроек!\nПроверьте файл.", "Предупреждение");
+            }
+            finally
+            {
+                sr_conf.Close();
             }
         }
         //------------------------------------------------------------//

@@ -22,6 +22,12 @@ namespace upg.Tests
             return m;
         }
 
+        // The G-code file for dots.png: the start block, each dot with the commands after it, the end block.
+        static IEnumerable<string> Program(string[] commands, params string[] dots)
+        {
+            return Nach.Concat(dots.SelectMany(d => new[] { d }.Concat(commands))).Concat(Kon);
+        }
+
         static List<string> Generate(Main m, string file)
         {
             return Ui.Answer(() => Ui.Click(m, "button3"), file);
@@ -64,13 +70,8 @@ namespace upg.Tests
             var shown = Generate(m, file);
 
             Assert.Equal("Формирование файла успешно завершено!", shown.Last());
-            var dot = new[] { "S50", "G4 P0.050", "S1", "G4 P0.1" };
-            var expected = Nach
-                .Concat(new[] { "X0.000 Y0.000" }).Concat(dot)
-                .Concat(new[] { "X0.100 Y0.000" }).Concat(dot)
-                .Concat(new[] { "X0.000 Y0.100" }).Concat(dot)
-                .Concat(Kon);
-            Assert.Equal(expected, File.ReadAllLines(file));
+            Assert.Equal(Program(new[] { "S50", "G4 P0.050", "S1", "G4 P0.1" },
+                "X0.000 Y0.000", "X0.100 Y0.000", "X0.000 Y0.100"), File.ReadAllLines(file));
             string[] log = Ui.Log(m);
             Assert.Contains("Количество точек для печати: 3", log);
             Assert.Contains("Время формирования: " + Ui.Get<ToolStripStatusLabel>(m, "toolStripStatusLabel2").Text, log);
@@ -96,9 +97,7 @@ namespace upg.Tests
 
             Generate(m, file);
 
-            var dot = new[] { "S50", "G4 P0.050", "S1" };
-            var expected = Nach.Concat(dots.Split('|').SelectMany(d => new[] { d }.Concat(dot))).Concat(Kon);
-            Assert.Equal(expected, File.ReadAllLines(file));
+            Assert.Equal(Program(new[] { "S50", "G4 P0.050", "S1" }, dots.Split('|')), File.ReadAllLines(file));
             m.Dispose();
         }
 
