@@ -820,8 +820,10 @@ namespace upg
                 {
                     strFile = od1.FileName;
                     // The second argument makes GDI+ apply the image's embedded colour management.
+                    Bitmap bm_old = bm_2bit;
                     bm_2bit = new Bitmap(strFile, true);
                     pictureBox1.Image = bm_2bit;
+                    if (bm_old != null) bm_old.Dispose();
                     read_data_from_file();
                     set_data_from_file_to_list();
                 }
