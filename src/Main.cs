@@ -410,9 +410,9 @@ namespace upg
         //------------------------------------------------------------//
         private void get_array_pix()//Формируем новый массив пикселей
         {
-            // uiTrash1 is the last pixel index. For a 0×0 image the int product is -1, and the
+            // uiLastPix is the last pixel index. For a 0×0 image the int product is -1, and the
             // cast to ulong wraps it to a huge value.
-            ulong uiTrash1 = (ulong)(((iW) * (iH)) - 1); //для прогрессбара
+            ulong uiLastPix = (ulong)(((iW) * (iH)) - 1); //для прогрессбара
             ulong uiHeightWidth = (ulong)((iW) * (iH));
             ulong iPBit = 0;
             // Each row holds Y mm, X mm, pixel Y, pixel X and the print bit. Memory is iW*iH*5
@@ -427,7 +427,7 @@ namespace upg
             //-------//Пихаем массив-----------//
             this.Cursor = Cursors.WaitCursor;
             toolStripProgressBar1.Visible = true;
-            PrBarMax = (int)uiTrash1;
+            PrBarMax = (int)uiLastPix;
             toolStripProgressBar1.Maximum = PrBarMax;
             toolStripProgressBar1.Value = 0;
             //** Формируем исходный массив для печати ***//
@@ -435,7 +435,7 @@ namespace upg
             // The first pass visits every pixel index from 0 to iW*iH-1, so each pixel gets
             // exactly one row in DimensOutUnOptim. The row order is the order the dots are written
             // to the G-code.
-            while (iPxT <= uiTrash1)
+            while (iPxT <= uiLastPix)
             {
                 PrBarVal = (int)iPxT;
                 toolStripProgressBar1.Value = PrBarVal;
@@ -553,12 +553,12 @@ namespace upg
             float[,] DimensOut = new float[iPBit, 6];//(Y,X,PY,PX,содержимое пикселя)            
             iPxTL = 0;
             toolStripProgressBar1.Visible = true;
-            PrBarMax = (int)uiTrash1;
+            PrBarMax = (int)uiLastPix;
             toolStripProgressBar1.Maximum = PrBarMax;
             toolStripProgressBar1.Value = 0;
             //-------//Загоняем данные в массив без опустошенных пикселей-----//
             iPxT = 0;
-            while (iPxT <= uiTrash1)
+            while (iPxT <= uiLastPix)
             {
                 PrBarVal = (int)iPxT;
                 toolStripProgressBar1.Value = PrBarVal;
