@@ -420,7 +420,7 @@ namespace upg
             float[,] DimensOutUnOptim = new float[uiHeightWidth, 5];//(Y,X,PY,PX,содержимое пикселя)             
 
             float fpYmm = 0.0f, fpXmm = 0.0f;
-            int i_py = 0, i_px = 0, l_py = 0, l_px = 0, i_py_t = 0;
+            int i_py = 0, i_px = 0, l_px = 0, l_py = 0, i_py_t = 0;
             //-------//Заполняем данными------//
             PrBarVal = 0;
             PrBarMax = 0;
@@ -466,19 +466,19 @@ namespace upg
                     // In snake mode the index runs column by column, so the divisor is iH and not
                     // iW. Odd columns are walked bottom to top. Example with iH = 3: index 4 gives
                     // column 1, row 1, which becomes py = 3 - 1 - 1 = 1.
-                    l_py = (int)iPxT / iH;
-                    l_px = (int)iPxT % iH;
-                    px = l_py;
-                    i_py_t = l_py % 2;
+                    l_px = (int)iPxT / iH;
+                    l_py = (int)iPxT % iH;
+                    px = l_px;
+                    i_py_t = l_px % 2;
                     if (i_py_t == 0)
                     {
                         //тут py будет прямой
-                        py = l_px;
+                        py = l_py;
                     }
                     else
                     {
                         //тут py будет обратный
-                        py = iH - 1 - l_px;
+                        py = iH - 1 - l_py;
                     }
                 }
                 //ось Y
