@@ -840,12 +840,12 @@ namespace upg
             // assignment always runs on the UI thread.
             if (pictureBox1.InvokeRequired)
             {
-                SetTextCallback d = new SetTextCallback(set_bm);
+                SetImageCallback d = new SetImageCallback(set_bm);
                 Invoke(d, new object[] { cbm });
             }
             else pictureBox1.Image = cbm;
         }
-        private delegate void SetTextCallback(Image ibm);
+        private delegate void SetImageCallback(Image ibm);
         //------------------------------------------------------//
         private void set_screen_pixel(int x, int y, byte bbit, byte bChernoeBeloe)
         {
