@@ -279,10 +279,10 @@ namespace upg
                 {
                     bOptimiz = 1;
                 }
-                strImpuls=txtImpuls.Text.ToString();
-                strVozvrat = txtVozvrat.Text.ToString();
-                strShimPokoy=txtShimPokoy.Text.ToString();
-                strShimImpuls = txtShimImpuls.Text.ToString();
+                strImpuls=txtImpuls.Text;
+                strVozvrat = txtVozvrat.Text;
+                strShimPokoy=txtShimPokoy.Text;
+                strShimImpuls = txtShimImpuls.Text;
 
                 strKonec = "";
                 for (int i = 0; i < rchKon.Lines.Length; i++)
@@ -301,7 +301,7 @@ namespace upg
             try
             {
                 //--Получаем Данные о файле для печати-//                
-                strPixelFormat = "" + bm_2bit.PixelFormat + "";
+                strPixelFormat = bm_2bit.PixelFormat.ToString();
                 //Размеры изображения, px
                 iW = bm_2bit.Width;
                 iH = bm_2bit.Height;
@@ -689,7 +689,7 @@ namespace upg
             {
                 if (rchNach.Lines[cnt] != null)
                 {
-                    sw_gcode.WriteLine(rchNach.Lines[cnt].ToString());
+                    sw_gcode.WriteLine(rchNach.Lines[cnt]);
                 }
             }
 
@@ -756,7 +756,7 @@ namespace upg
             {
                 if (rchKon.Lines[cnt] != null)
                 {
-                    sw_gcode.WriteLine(rchKon.Lines[cnt].ToString());
+                    sw_gcode.WriteLine(rchKon.Lines[cnt]);
                 }
             }
             //обновляем экран
@@ -774,7 +774,7 @@ namespace upg
                 + ":" + (dTimePrint.Seconds).ToString();
             add_info_line("Время формирования: " + strTime);
 
-            toolStripStatusLabel2.Text = "" + strTime + "";
+            toolStripStatusLabel2.Text = strTime;
 
             toolStripStatusLabel1.Text = "Готов";
             toolStripProgressBar1.Maximum = 0;
@@ -864,8 +864,8 @@ namespace upg
                 }
                 catch
                 {
-                    string posLost = "Пропуск точки при выводе на экран X=" + x1 + " Y=" + y1 + "";
-                    add_info_line((string)posLost);
+                    string posLost = "Пропуск точки при выводе на экран X=" + x1 + " Y=" + y1;
+                    add_info_line(posLost);
                 }
             }
             else
@@ -877,8 +877,8 @@ namespace upg
                 catch
                 {
                     string posLost =
-                        "Пропуск точки при выводе на экран X=" + x1 + " Y=" + y1 + "";
-                    add_info_line((string)posLost);
+                        "Пропуск точки при выводе на экран X=" + x1 + " Y=" + y1;
+                    add_info_line(posLost);
                 }
             }
         }
@@ -904,55 +904,55 @@ namespace upg
                 strw.WriteLine(s1);
                 // Multi-line start and end blocks are saved as ";"-joined single lines, which
                 // FillNach and FillKonec split back apart.
-                s1 = "NACHG=" + Convert.ToString(strNach);
+                s1 = "NACHG=" + strNach;
                 strw.WriteLine(s1);
                 s1 = "#Печатать белые или черные точки";
                 strw.WriteLine(s1);
-                s1 = "BCHTO=" + Convert.ToString(bCherBel);
+                s1 = "BCHTO=" + bCherBel;
                 strw.WriteLine(s1);
                 s1 = "#Отобразить изображение по Y";
                 strw.WriteLine(s1);
-                s1 = "OTOBY=" + Convert.ToString(bZerkalY);
+                s1 = "OTOBY=" + bZerkalY;
                 strw.WriteLine(s1);
                 s1 = "#Отобразить изображение по X";
                 strw.WriteLine(s1);
-                s1 = "OTOBX=" + Convert.ToString(bZerkalX);
+                s1 = "OTOBX=" + bZerkalX;
                 strw.WriteLine(s1);
                 s1 = "#Зеркалирование оси Y";
                 strw.WriteLine(s1);
-                s1 = "ZERKY=" + Convert.ToString(bZerkalOsY);
+                s1 = "ZERKY=" + bZerkalOsY;
                 strw.WriteLine(s1);
                 s1 = "#Зеркалирование оси X";
                 strw.WriteLine(s1);
-                s1 = "ZERKX=" + Convert.ToString(bZerkalOsX);
+                s1 = "ZERKX=" + bZerkalOsX;
                 strw.WriteLine(s1);
                 s1 = "#Змейка по X/Y";
                 strw.WriteLine(s1);
-                s1 = "ZMEIA=" + Convert.ToString(bZmeyka);
+                s1 = "ZMEIA=" + bZmeyka;
                 strw.WriteLine(s1);
                 s1 = "#Оптимизировать траектории или нет";
                 strw.WriteLine(s1);
-                s1 = "OPTIM=" + Convert.ToString(bOptimiz);
+                s1 = "OPTIM=" + bOptimiz;
                 strw.WriteLine(s1);
                 s1 = "#ШИМ Импульса";
                 strw.WriteLine(s1);
-                s1 = "SHIMI=" + Convert.ToString(strShimImpuls);
+                s1 = "SHIMI=" + strShimImpuls;
                 strw.WriteLine(s1);
                 s1 = "#ШИМ покоя";
                 strw.WriteLine(s1);
-                s1 = "SHIMP=" + Convert.ToString(strShimPokoy);
+                s1 = "SHIMP=" + strShimPokoy;
                 strw.WriteLine(s1);
                 s1 = "#Задержка импульса";
                 strw.WriteLine(s1);
-                s1 = "ZAIMP=" + Convert.ToString(strImpuls);
+                s1 = "ZAIMP=" + strImpuls;
                 strw.WriteLine(s1);
                 s1 = "#Задержка возврата";
                 strw.WriteLine(s1);
-                s1 = "ZAVOZ=" + Convert.ToString(strVozvrat);
+                s1 = "ZAVOZ=" + strVozvrat;
                 strw.WriteLine(s1);
                 s1 = "#Конец файла G кода";
                 strw.WriteLine(s1);
-                s1 = "KONEC=" + Convert.ToString(strKonec);
+                s1 = "KONEC=" + strKonec;
                 strw.WriteLine(s1);
 
                 strw.Close();
@@ -988,11 +988,11 @@ namespace upg
                 s3 = s4.Remove(ss).Trim();
                 if (i == cntFunc - 1)
                 {
-                    rchNach.AppendText("" + s3 + "");
+                    rchNach.AppendText(s3);
                 }
                 else
                 {
-                   rchNach.AppendText("" + s3 + "" + "\n");
+                   rchNach.AppendText(s3 + "\n");
                 }
                 s4 = s1;
                 s2 = s4.Substring(ss + 1).Trim();
@@ -1023,11 +1023,11 @@ namespace upg
                 s3 = s4.Remove(ss).Trim();
                 if (i == cnt - 1)
                 {
-                    rchKon.AppendText("" + s3 + "");
+                    rchKon.AppendText(s3);
                 }
                 else
                 {
-                    rchKon.AppendText("" + s3 + "" + "\n");
+                    rchKon.AppendText(s3 + "\n");
                 }
 
                 s4 = s1;
