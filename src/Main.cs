@@ -312,14 +312,9 @@ namespace upg
                 //Разрешение Y DPI
                 dHRT = bm_2bit.VerticalResolution;
                 //Размер изображения X mm
-                double d1 = 25.4 * iW / dWRT;
-                mmW = Math.Round(d1, 1);
+                mmW = Math.Round(25.4 * iW / dWRT, 1);
                 //Размер изображения Y mm
-                double d2 = 25.4 * iH / dHRT;
-                mmH = Math.Round(d2, 1);
-                //Точек на дюйм
-                double d3 = Math.Round(dWRT, 2);
-                double d4 = Math.Round(dHRT, 2);
+                mmH = Math.Round(25.4 * iH / dHRT, 1);
                 //Мм на пиксель x/y
                 pmmX = 25.4f / dWRT;
                 pmmY = 25.4f / dHRT;
@@ -403,7 +398,7 @@ namespace upg
         FileInfo fi_gcode;//для g кода
         StreamWriter sw_gcode;//для записи g кода
         int PrBarVal, PrBarMax;//для прогрессбара
-        String str_pyt = "", str_pxt = "", str_gcode = "";//Для формирования g кода
+        String str_pyt = "", str_pxt = "";//Для формирования g кода
         String strPixelFormat = "", strTime = "";
         reboot rb = new reboot();//для перезагрузки программы
 
@@ -721,21 +716,16 @@ namespace upg
 
                 //G код выполнения позиционирования
                 sw_gcode.WriteLine("X" + str_pxt + " Y" + str_pyt);
-                str_gcode = "";
                 //ввод команды ШИМ импульса
-                str_gcode = strShimImpuls;
-                sw_gcode.WriteLine(str_gcode);
+                sw_gcode.WriteLine(strShimImpuls);
                 //ввод Д команды задержки импульса
-                str_gcode = strImpuls;
-                sw_gcode.WriteLine(str_gcode);
+                sw_gcode.WriteLine(strImpuls);
                 //ввод команды ШИМ задержки
-                str_gcode = strShimPokoy;
-                sw_gcode.WriteLine(str_gcode);
+                sw_gcode.WriteLine(strShimPokoy);
                 //ввод Д команды задержки возврата
                 if (strVozvrat != "")
                 {
-                str_gcode = strVozvrat;
-                sw_gcode.WriteLine(str_gcode);
+                    sw_gcode.WriteLine(strVozvrat);
                 }
                 uiNumPix++;
                 // The progress bar is refreshed once every uiNumPixUpdate (100) dots to limit
@@ -849,10 +839,6 @@ namespace upg
         //------------------------------------------------------//
         private void set_screen_pixel(int x, int y, byte bbit, byte bChernoeBeloe)
         {
-            int x1 = 0;
-            int y1 = 0;
-            x1 = x;
-            y1 = y;
             // The preview paints the printed dots in the colour they were taken from, over a
             // background set in button3_Click. A failed SetPixel is only logged, and the loop goes
             // on.
@@ -860,11 +846,11 @@ namespace upg
             {
                 try
                 {
-                    bm.SetPixel(x1, y1, Color.White);
+                    bm.SetPixel(x, y, Color.White);
                 }
                 catch
                 {
-                    string posLost = "Пропуск точки при выводе на экран X=" + x1 + " Y=" + y1;
+                    string posLost = "Пропуск точки при выводе на экран X=" + x + " Y=" + y;
                     add_info_line(posLost);
                 }
             }
@@ -872,12 +858,12 @@ namespace upg
             {
                 try
                 {
-                    bm.SetPixel(x1, y1, Color.Black);
+                    bm.SetPixel(x, y, Color.Black);
                 }
                 catch
                 {
                     string posLost =
-                        "Пропуск точки при выводе на экран X=" + x1 + " Y=" + y1;
+                        "Пропуск точки при выводе на экран X=" + x + " Y=" + y;
                     add_info_line(posLost);
                 }
             }
