@@ -62,9 +62,8 @@ namespace upg
                 key = "";
                 value = "";
                 line = sr_conf.ReadLine().Trim();
-                // A one-character line is used whole as firstChar, and Remove(1) would return the
-                // same result, so the branch only avoids nothing on length 1. An empty line gives
-                // "" and is skipped.
+                // Remove(1) would throw on an empty line, so a line shorter than 2 characters is
+                // used whole as firstChar. An empty line gives "" and is skipped.
                 if (line.Length < 2) { firstChar = line; }
                 else
                 {
