@@ -6,7 +6,7 @@ using Xunit;
 
 namespace upg.Tests
 {
-    public class JobTests
+    public class MainWindowTests
     {
         // dots.png: 3×2 pixels at 254 dpi (0.1 mm a pixel), black at (0,0), (1,0) and (0,1).
         static readonly string Dots = Path.Combine(Ui.Here, "dots.png");
