@@ -390,7 +390,7 @@ namespace upg
         int iW, iH;
         double pmmX, pmmY;
         Bitmap bm_2bit;
-        Color pixColor2;
+        Color pixColor;
         byte bLum = 0;
         StreamReader sr_conf;// для чтения файла конфигурации
         string strGFile;//Текущий G файл
@@ -501,13 +501,13 @@ namespace upg
                     px_light = iW - 1 - px;
                 }
                 //------------------------------------------------------//
-                pixColor2 = bm_2bit.GetPixel(px_light, py_light);
+                pixColor = bm_2bit.GetPixel(px_light, py_light);
                 //формируем Lum 
                 bLum = 0;
                 // Luminance uses 0.3/0.59/0.11 weights, giving 0..255, and 128 is the black/white
                 // threshold. Example: R=G=B=127 gives 126.9, which truncates to 126 and counts as
                 // black.
-                bLum = (byte)(0.3 * pixColor2.R + 0.59 * pixColor2.G + 0.11 * pixColor2.B);
+                bLum = (byte)(0.3 * pixColor.R + 0.59 * pixColor.G + 0.11 * pixColor.B);
                 // bbit = 1 marks a dot to print. With bCherBel == 0 the dark pixels are printed,
                 // with 1 the light pixels are printed.
                 if (bLum < 128)
